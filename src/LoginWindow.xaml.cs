@@ -15,6 +15,7 @@ namespace ControlLibraryDemo
 
         private void btnOK_Click(object sender, RoutedEventArgs e)
         {
+            Close();
         }
 
         /// <summary>

@@ -14,6 +14,7 @@ namespace ControlLibraryDemo
         {
             InitializeComponent();
             DataContext = viewModel;
+            viewModel.SelectedSexs = lstSexs.SelectedItems;
         }
 
         private void Window_BtnFeedbackClick(object sender, RoutedEventArgs e)
